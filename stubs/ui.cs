@@ -76,6 +76,8 @@ namespace com.genexus.ui
       List<GXSubfile> subfiles = new List<GXSubfile>();
       object gxCursor ;
       bool closing ;
+      /// <summary>The windows shown on this thread: a modal loop's end may clear Application.MessageLoop.</summary>
+      [ThreadStatic] static int shown ;
 
       public GXWorkpanel( int hnd , ModelContext jContext )
       {
@@ -161,13 +163,20 @@ namespace com.genexus.ui
             }
          }
          Shown += (s, e) => setFocusFirst();
-         if ( System.Windows.Forms.Application.MessageLoop )
+         try
          {
-            ShowDialog();
+            if ( shown++ > 0 || System.Windows.Forms.Application.MessageLoop )
+            {
+               ShowDialog();
+            }
+            else
+            {
+               System.Windows.Forms.Application.Run(this);
+            }
          }
-         else
+         finally
          {
-            System.Windows.Forms.Application.Run(this);
+            shown--;
          }
       }
 
@@ -558,6 +567,7 @@ namespace com.genexus.ui
 
       public void refresh( )
       {
+         unsort();
          elements.Clear();
          grid.Rows.Clear();
          producer.runLoad();
@@ -620,14 +630,19 @@ namespace com.genexus.ui
          showing = false;
       }
 
-      void sort( int col )
+      void unsort( )
       {
-         bool descending = grid.Columns[col].HeaderCell.SortGlyphDirection == SortOrder.Ascending ;
-         elements.Sort((a, b) => descending ? b.compareTo(a, col) : a.compareTo(b, col));
          foreach ( DataGridViewColumn column in grid.Columns )
          {
             column.HeaderCell.SortGlyphDirection = SortOrder.None;
          }
+      }
+
+      void sort( int col )
+      {
+         bool descending = grid.Columns[col].HeaderCell.SortGlyphDirection == SortOrder.Ascending ;
+         elements.Sort((a, b) => descending ? b.compareTo(a, col) : a.compareTo(b, col));
+         unsort();
          grid.Columns[col].HeaderCell.SortGlyphDirection = descending ? SortOrder.Descending : SortOrder.Ascending;
          for ( int i = 0 ; i < elements.Count ; i++ )
          {
