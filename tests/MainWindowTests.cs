@@ -9,11 +9,6 @@ using Xunit;
 
 public class MainWindowTests
 {
-   static void Open()
-   {
-      new wcarregar_arquivo(new GxContext()).execute();
-   }
-
    [Fact]
    public void StartListsTheSavedProposalsOfTheConfiguredFolder()
    {
@@ -36,10 +31,10 @@ public class MainWindowTests
    {
       string root = Ui.Root();
       int count = -1;
-      Ui.Drive(Open, () => { count = Ui.Grid(Ui.Window("WCarregar_Arquivo")).RowCount; Ui.Window("WCarregar_Arquivo").Close(); });
+      Ui.Drive(Ui.Open, () => { count = Ui.Grid(Ui.Window("WCarregar_Arquivo")).RowCount; Ui.Window("WCarregar_Arquivo").Close(); });
       Assert.Equal(0, count);
       Directory.Delete(root + "/BrirevelProposta/gravados");
-      Ui.Drive(Open, () => { count = Ui.Grid(Ui.Window("WCarregar_Arquivo")).RowCount; Ui.Window("WCarregar_Arquivo").Close(); });
+      Ui.Drive(Ui.Open, () => { count = Ui.Grid(Ui.Window("WCarregar_Arquivo")).RowCount; Ui.Window("WCarregar_Arquivo").Close(); });
       Assert.Equal(0, count);
       Assert.Empty(Ui.Messages);
    }
@@ -49,7 +44,7 @@ public class MainWindowTests
    {
       string root = Ui.Root("/data/pregao.xml");
       string text = null;
-      Ui.Drive(Open, () => {
+      Ui.Drive(Ui.Open, () => {
          Form window = Ui.Window("WCarregar_Arquivo");
          Ui.Click(Ui.At(window, 622, 128));
          text = Ui.At(window, 169, 138).Text;
@@ -65,7 +60,7 @@ public class MainWindowTests
       string root = Ui.Root();
       Ui.Proposal(root + "/BrirevelProposta/gravados/7.xml", 7, 15, 1);
       Ui.Proposal(root + "/BrirevelProposta/importados/other.xml", 7, 15, 1, 2);
-      Ui.Drive(Open, () => {
+      Ui.Drive(Ui.Open, () => {
          Form window = Ui.Window("WCarregar_Arquivo");
          Ui.Click(Ui.At(window, 269, 199));
          Ui.At(window, 169, 138).Text = root + "/BrirevelProposta/importados/other.xml";
@@ -80,7 +75,7 @@ public class MainWindowTests
    {
       string root = Ui.Root();
       int before = -1, after = -1;
-      Ui.Drive(Open, () => {
+      Ui.Drive(Ui.Open, () => {
          Form window = Ui.Window("WCarregar_Arquivo");
          before = Ui.Grid(window).RowCount;
          Ui.Proposal(root + "/BrirevelProposta/gravados/3.xml", 3, 8, 1, 2);
@@ -96,8 +91,8 @@ public class MainWindowTests
    public void TheExitButtonAndTheCloseBoxCloseTheWindow()
    {
       Ui.Root();
-      Ui.Drive(Open, () => Ui.Click(Ui.At(Ui.Window("WCarregar_Arquivo"), 436, 199)));
-      Ui.Drive(Open, () => Ui.Window("WCarregar_Arquivo").Close());
+      Ui.Drive(Ui.Open, () => Ui.Click(Ui.At(Ui.Window("WCarregar_Arquivo"), 436, 199)));
+      Ui.Drive(Ui.Open, () => Ui.Window("WCarregar_Arquivo").Close());
       Assert.Empty(Application.OpenForms.Cast<Form>().Where(f => f.Visible));
    }
 
@@ -109,7 +104,7 @@ public class MainWindowTests
       Ui.Proposal(root + "/BrirevelProposta/gravados/2.xml", 2, 10, 1);
       Ui.Proposal(root + "/BrirevelProposta/gravados/3.xml", 3, 20, 1);
       string[] ascending = null, descending = null;
-      Ui.Drive(Open, () => {
+      Ui.Drive(Ui.Open, () => {
          Form window = Ui.Window("WCarregar_Arquivo");
          DataGridView grid = Ui.Grid(window);
          EventArgs title = new DataGridViewCellMouseEventArgs(1, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
@@ -136,5 +131,10 @@ public class MainWindowTests
       }
       Assert.NotNull(window);
       window.Invoke(new Action(window.Close));
+      for (int i = 0; i < 50 && !window.IsDisposed; i++)
+      {
+         Thread.Sleep(100);
+      }
+      Assert.True(window.IsDisposed);
    }
 }

@@ -2,17 +2,10 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using GeneXus.Application;
-using GeneXus.Programs;
 using Xunit;
 
 public class ProposalWindowTests
 {
-   static void Open()
-   {
-      new wcarregar_arquivo(new GxContext()).execute();
-   }
-
    [Fact]
    public void ImportingANewTenderSavesTheProposalFilledIn()
    {
@@ -21,7 +14,7 @@ public class ProposalWindowTests
       Ui.Proposal(file, 12, 33, 1, 2, 3);
       bool[] readOnly = null;
       int rows = -1;
-      Ui.Drive(Open, () => {
+      Ui.Drive(Ui.Open, () => {
          Form window = Ui.Window("WCarregar_Arquivo");
          Ui.At(window, 169, 138).Text = file;
          Ui.Click(Ui.At(window, 269, 199));
@@ -56,7 +49,7 @@ public class ProposalWindowTests
          + "<Marca>Zeta</Marca><Quantidade>3</Quantidade><Valor>12.50</Valor><Total>37.50</Total></sdt_pregao_propostaItem></sdt_pregao_proposta>");
       string shown = null;
       bool editable = true, canSave = true;
-      Ui.Drive(Open, () => {
+      Ui.Drive(Ui.Open, () => {
          DataGridView grid = Ui.Grid(Ui.Window("WCarregar_Arquivo"));
          grid.CurrentCell = grid[4, 0];
          Ui.Raise(grid, "OnCellClick", new DataGridViewCellEventArgs(4, 0));

@@ -91,6 +91,12 @@ static class Ui
       }
    }
 
+   /// <summary>Opens the main window as a caller does; it returns when the window closes.</summary>
+   public static void Open()
+   {
+      new GeneXus.Programs.wcarregar_arquivo(new GeneXus.Application.GxContext()).execute();
+   }
+
    public static Form Window(string name)
    {
       return Application.OpenForms.Cast<Form>().Last(f => f.Name == name && f.Visible);
