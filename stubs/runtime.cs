@@ -32,12 +32,10 @@ namespace com.genexus
 
    public class Application
    {
-      public static java.lang.Class mainClass ;
       public static object realMainProgram ;
 
       public static void init( java.lang.Class mainClass )
       {
-         Application.mainClass = mainClass;
          System.Windows.Forms.Application.EnableVisualStyles();
       }
 
@@ -179,11 +177,7 @@ namespace GeneXus.Metadata
       /// <summary>Creates the named class with the given constructor arguments and calls the method.</summary>
       public static void Execute( string assemblyName , string className , object[] constructorArgs , string method , object[] args )
       {
-         Type type = null ;
-         foreach ( Assembly assembly in AppDomain.CurrentDomain.GetAssemblies() )
-         {
-            type = type ?? assembly.GetType(className);
-         }
+         Type type = FindType(className) ;
          object instance = Activator.CreateInstance(type, constructorArgs);
          try
          {
@@ -193,6 +187,17 @@ namespace GeneXus.Metadata
          {
             ExceptionDispatchInfo.Capture(e.InnerException).Throw();
          }
+      }
+
+      /// <summary>The class of that full name in any assembly loaded, or null.</summary>
+      internal static Type FindType( string className )
+      {
+         Type type = null ;
+         foreach ( Assembly assembly in AppDomain.CurrentDomain.GetAssemblies() )
+         {
+            type = type ?? assembly.GetType(className);
+         }
+         return type ;
       }
    }
 }

@@ -40,10 +40,7 @@ namespace GeneXus.Utils
       {
          itemName = xmlName.Substring(xmlName.IndexOf('.') + 1);
          this.nameSpace = nameSpace;
-         foreach ( System.Reflection.Assembly assembly in AppDomain.CurrentDomain.GetAssemblies() )
-         {
-            type = type ?? assembly.GetType(typeNameSpace + "." + typeName);
-         }
+         type = GeneXus.Metadata.ClassLoader.FindType(typeNameSpace + "." + typeName);
       }
 
       public int Count
