@@ -670,7 +670,7 @@ namespace GeneXus.Programs {
 
 		protected void subfileToVariables10	()
 		{
-			AV17sdt_licitacao.CurrentItem = (Sdtsdt_licitacao_sdt_licitacaoItem)(((subuwcarregar_arquivo10)subGridcontrol1.getCurrentElement()).getVcolItem());
+			AV17sdt_licitacao.CurrentItem = (Sdtsdt_licitacao_sdt_licitacaoItem)(this.subuwcarregar_arquivo10.getVcolItem());
 			AV20selecionar = this.subuwcarregar_arquivo10.getVselecionar();
 			AV23excluirgrid = this.subuwcarregar_arquivo10.getVexcluirgrid();
 		}
