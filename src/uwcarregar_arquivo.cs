@@ -3,14 +3,6 @@ using com.genexus;
 using com.genexus.ui;
 using com.genexus.uifactory;
 using GeneXus.Utils;
-using System.Runtime;
-using System.Xml;
-using System.Xml.Serialization;
-using com.genexus.xml;
-using System.Security.Cryptography;
-using com.genexus.reports;
-using System.Drawing.Printing;
-using System.Web.Services.Protocols;
 namespace GeneXus.Programs {
 	public class uwcarregar_arquivo : GXWorkpanel {
 		/// <summary>

@@ -1,15 +1,12 @@
 namespace GeneXus.Programs {
    using System;
-   using System.Drawing.Imaging;
    using GeneXus.Application;
    using GeneXus.Data;
    using GeneXus.Data.NTier;
    using GeneXus.Metadata;
-   using GeneXus.Resources;
    using GeneXus.Procedure;
    using GeneXus.Utils;
    using GeneXus.Windows;
-   using System.Windows.Forms;
    public class wcarregar_arquivo_wrapper : GXJWin
    {
       public  wcarregar_arquivo_wrapper( int hnd ,  com.genexus.ModelContext jContext ) : base (hnd, jContext)

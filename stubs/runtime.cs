@@ -235,25 +235,3 @@ namespace GeneXus.Procedure
       public const int OUTPUT_RVIEWER_DLL = 1 ;
    }
 }
-
-// The program names these namespaces only in using lines.
-namespace GeneXus.Resources
-{
-   class Named
-   {
-   }
-}
-
-namespace com.genexus.xml
-{
-   class Named
-   {
-   }
-}
-
-namespace com.genexus.reports
-{
-   class Named
-   {
-   }
-}
