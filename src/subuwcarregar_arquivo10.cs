@@ -59,11 +59,11 @@ namespace GeneXus.Programs {
             case 2 :
                return getVcolItem().gxTpr_Licitacao_ano.CompareTo(((subuwcarregar_arquivo10)element).getVcolItem().gxTpr_Licitacao_ano) ;
             case 3 :
-               return (int)(getVcolItem().gxTpr_Caminho.CompareTo(((subuwcarregar_arquivo10)element).getVcolItem().gxTpr_Caminho)) ;
+               return getVcolItem().gxTpr_Caminho.CompareTo(((subuwcarregar_arquivo10)element).getVcolItem().gxTpr_Caminho) ;
             case 4 :
-               return (int)(getVselecionar().CompareTo(((subuwcarregar_arquivo10)element).getVselecionar())) ;
+               return getVselecionar().CompareTo(((subuwcarregar_arquivo10)element).getVselecionar()) ;
             case 5 :
-               return (int)(getVexcluirgrid().CompareTo(((subuwcarregar_arquivo10)element).getVexcluirgrid())) ;
+               return getVexcluirgrid().CompareTo(((subuwcarregar_arquivo10)element).getVexcluirgrid()) ;
             default :
                return 0 ;
          }

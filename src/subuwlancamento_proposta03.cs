@@ -197,11 +197,11 @@ namespace GeneXus.Programs {
                   // The string columns use string.CompareTo, which depends on the culture and
                   // returns any negative or positive int, not only -1 or 1. It throws
                   // NullReferenceException if this row's string is still null.
-                  return (int)(getVGrid_produto_servico_descricao().CompareTo(((subuwlancamento_proposta03)element).getVGrid_produto_servico_descricao())) ;
+                  return getVGrid_produto_servico_descricao().CompareTo(((subuwlancamento_proposta03)element).getVGrid_produto_servico_descricao()) ;
             case 4 :
-                  return (int)(getVGrid_Marca().CompareTo(((subuwlancamento_proposta03)element).getVGrid_Marca())) ;
+                  return getVGrid_Marca().CompareTo(((subuwlancamento_proposta03)element).getVGrid_Marca()) ;
             case 5 :
-                  return (int)(getVGrid_unidade_medida_descricao().CompareTo(((subuwlancamento_proposta03)element).getVGrid_unidade_medida_descricao())) ;
+                  return getVGrid_unidade_medida_descricao().CompareTo(((subuwlancamento_proposta03)element).getVGrid_unidade_medida_descricao()) ;
             case 6 :
                // Decimal comparison is by value, so 2.50 and 2.5 compare as equal and return 0.
                if ( getVGrid_Quantidade( ) > ((subuwlancamento_proposta03)element).getVGrid_Quantidade( ) )
@@ -331,25 +331,25 @@ namespace GeneXus.Programs {
          switch ( field )
          {
             case 0 :
-               return (((com.genexus.ui.GUIObjectInt)((com.genexus.ui.GXComponent)cell)).getValue() == getVGrid_produto_servico_id());
+               return (((com.genexus.ui.GUIObjectInt)cell).getValue() == getVGrid_produto_servico_id());
             case 1 :
-               return (((com.genexus.ui.GUIObjectInt)((com.genexus.ui.GXComponent)cell)).getValue() == getVGrid_seq());
+               return (((com.genexus.ui.GUIObjectInt)cell).getValue() == getVGrid_seq());
             case 2 :
-               return (((com.genexus.ui.GUIObjectInt)((com.genexus.ui.GXComponent)cell)).getValue() == getVGrid_produto_servico_codigo());
+               return (((com.genexus.ui.GUIObjectInt)cell).getValue() == getVGrid_produto_servico_codigo());
             case 3 :
-               return (com.genexus.GXutil.strcmp(((com.genexus.ui.GUIObjectString)((com.genexus.ui.GXComponent)cell)).getValue(), getVGrid_produto_servico_descricao())==0);
+               return (com.genexus.GXutil.strcmp(((com.genexus.ui.GUIObjectString)cell).getValue(), getVGrid_produto_servico_descricao())==0);
             case 4 :
-               return (com.genexus.GXutil.strcmp(((com.genexus.ui.GUIObjectString)((com.genexus.ui.GXComponent)cell)).getValue(), getVGrid_Marca())==0);
+               return (com.genexus.GXutil.strcmp(((com.genexus.ui.GUIObjectString)cell).getValue(), getVGrid_Marca())==0);
             case 5 :
-               return (com.genexus.GXutil.strcmp(((com.genexus.ui.GUIObjectString)((com.genexus.ui.GXComponent)cell)).getValue(), getVGrid_unidade_medida_descricao())==0);
+               return (com.genexus.GXutil.strcmp(((com.genexus.ui.GUIObjectString)cell).getValue(), getVGrid_unidade_medida_descricao())==0);
             case 6 :
-               return (((GeneXus.Windows.GUIObjectDecimal2)((com.genexus.ui.GXComponent)cell)).getValue() == getVGrid_Quantidade());
+               return (((GeneXus.Windows.GUIObjectDecimal2)cell).getValue() == getVGrid_Quantidade());
             case 7 :
-               return (((GeneXus.Windows.GUIObjectDecimal2)((com.genexus.ui.GXComponent)cell)).getValue() == getVGrid_Valor());
+               return (((GeneXus.Windows.GUIObjectDecimal2)cell).getValue() == getVGrid_Valor());
             case 8 :
-               return (((GeneXus.Windows.GUIObjectDecimal2)((com.genexus.ui.GXComponent)cell)).getValue() == getVGrid_Total());
+               return (((GeneXus.Windows.GUIObjectDecimal2)cell).getValue() == getVGrid_Total());
             case 9 :
-               return (((com.genexus.ui.GUIObjectInt)((com.genexus.ui.GXComponent)cell)).getValue() == getVGrid_licitacao_lote_id());
+               return (((com.genexus.ui.GUIObjectInt)cell).getValue() == getVGrid_licitacao_lote_id());
          }
          return false ;
       }

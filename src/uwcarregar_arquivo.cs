@@ -58,7 +58,7 @@ namespace GeneXus.Programs {
 			context.SetDefaultTheme("GeneXusX");
 		}
 
-		public uwcarregar_arquivo( GeneXus.Application.IGxContext context ) : base( -1 , (com.genexus.ModelContext)null)
+		public uwcarregar_arquivo( GeneXus.Application.IGxContext context ) : base( -1 , null)
 		{
 			this.context = context ;
 			IsMain = false;
@@ -332,10 +332,10 @@ namespace GeneXus.Programs {
 		{
 			/* Start Routine */
 			eventNoLevelContext();
-			subGridcontrol1.getColumn(0).setEnabled((int)(0));
-			subGridcontrol1.getColumn(1).setEnabled((int)(0));
-			subGridcontrol1.getColumn(2).setEnabled((int)(0));
-			subGridcontrol1.getColumn(3).setEnabled((int)(0));
+			subGridcontrol1.getColumn(0).setEnabled(0);
+			subGridcontrol1.getColumn(1).setEnabled(0);
+			subGridcontrol1.getColumn(2).setEnabled(0);
+			subGridcontrol1.getColumn(3).setEnabled(0);
 			// The trailing separator is part of the folder path that S112 lists with GetFiles.
 			AV14Directory.Source = "C:\\BrirevelProposta\\gravados\\";
 			S112 ();
@@ -399,9 +399,9 @@ namespace GeneXus.Programs {
 							// once set.
 							break;
 						}
-						AV32GXV3 = (int)(AV32GXV3+1);
+						AV32GXV3 = AV32GXV3+1;
 					}
-					AV31GXV2 = (int)(AV31GXV2+1);
+					AV31GXV2 = AV31GXV2+1;
 				}
 				if ( StringUtil.StrCmp(AV21Licitacao_Importada, "N") == 0 )
 				{
@@ -554,9 +554,9 @@ namespace GeneXus.Programs {
 					// Setting the dirty flag makes refreshSDT call refreshKeep once, during the
 					// next eventLevelResetContext.
 					gx_BV10 = true;
-					AV35GXV6 = (int)(AV35GXV6+1);
+					AV35GXV6 = AV35GXV6+1;
 				}
-				AV34GXV5 = (int)(AV34GXV5+1);
+				AV34GXV5 = AV34GXV5+1;
 			}
 		}
 
@@ -586,7 +586,7 @@ namespace GeneXus.Programs {
 			AV26GXV1 = 1;
 			while ( AV26GXV1 <= AV17sdt_licitacao.Count )
 			{
-				AV17sdt_licitacao.CurrentItem = (Sdtsdt_licitacao_sdt_licitacaoItem)(AV17sdt_licitacao.Item(AV26GXV1));
+				AV17sdt_licitacao.CurrentItem = AV17sdt_licitacao.Item(AV26GXV1);
 				subGridcontrol1.loadCommand();
 				AV26GXV1 = (short)(AV26GXV1+1);
 			}
@@ -662,7 +662,7 @@ namespace GeneXus.Programs {
 
 		protected void subfileToVariables10	()
 		{
-			AV17sdt_licitacao.CurrentItem = (Sdtsdt_licitacao_sdt_licitacaoItem)(this.subuwcarregar_arquivo10.getVcolItem());
+			AV17sdt_licitacao.CurrentItem = this.subuwcarregar_arquivo10.getVcolItem();
 			AV20selecionar = this.subuwcarregar_arquivo10.getVselecionar();
 			AV23excluirgrid = this.subuwcarregar_arquivo10.getVexcluirgrid();
 		}

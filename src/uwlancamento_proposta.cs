@@ -194,18 +194,18 @@ namespace GeneXus.Programs {
 		{
 			/* Start Routine */
 			eventNoLevelContext();
-			subGridcontrol1.getColumn(0).setEnabled((int)(0));
-			subGridcontrol1.getColumn(1).setEnabled((int)(0));
-			subGridcontrol1.getColumn(2).setEnabled((int)(0));
-			subGridcontrol1.getColumn(3).setEnabled((int)(0));
-			subGridcontrol1.getColumn(5).setEnabled((int)(0));
-			subGridcontrol1.getColumn(6).setEnabled((int)(0));
-			subGridcontrol1.getColumn(8).setEnabled((int)(0));
-			subGridcontrol1.getColumn(9).setEnabled((int)(0));
+			subGridcontrol1.getColumn(0).setEnabled(0);
+			subGridcontrol1.getColumn(1).setEnabled(0);
+			subGridcontrol1.getColumn(2).setEnabled(0);
+			subGridcontrol1.getColumn(3).setEnabled(0);
+			subGridcontrol1.getColumn(5).setEnabled(0);
+			subGridcontrol1.getColumn(6).setEnabled(0);
+			subGridcontrol1.getColumn(8).setEnabled(0);
+			subGridcontrol1.getColumn(9).setEnabled(0);
 			if ( AV6Modo == 2 )
 			{
-				subGridcontrol1.getColumn(4).setEnabled((int)(0));
-				subGridcontrol1.getColumn(7).setEnabled((int)(0));
+				subGridcontrol1.getColumn(4).setEnabled(0);
+				subGridcontrol1.getColumn(7).setEnabled(0);
 				bttGravar.setVisible(false);
 			}
 			if ( AV5sdt_pregao_proposta.Count > 0 )
@@ -226,7 +226,7 @@ namespace GeneXus.Programs {
 		{
 			eventLevelContext();
 			/* 'Calcular Total' Routine */
-			AV19Grid_Total = (decimal)(AV17Grid_Quantidade*AV18Grid_Valor);
+			AV19Grid_Total = AV17Grid_Quantidade*AV18Grid_Valor;
 			eventLevelResetContext();
 		}
 
@@ -253,9 +253,9 @@ namespace GeneXus.Programs {
 						AV7sdt_pregao_proposta_item.gxTpr_Valor = AV18Grid_Valor;
 						AV7sdt_pregao_proposta_item.gxTpr_Total = AV19Grid_Total;
 					}
-					AV23GXV3 = (int)(AV23GXV3+1);
+					AV23GXV3 = AV23GXV3+1;
 				}
-				AV22GXV2 = (int)(AV22GXV2+1);
+				AV22GXV2 = AV22GXV2+1;
 			}
 			AV24File.Source = "C:\\BrirevelProposta\\gravados\\" + AV8Licitacao_id.ToString() + ".xml";
 			AV24File.WriteAllText(AV5sdt_pregao_proposta.ToXml(false, true, "sdt_pregao_proposta", "Proposta"), "");
@@ -306,7 +306,7 @@ namespace GeneXus.Programs {
 				AV19Grid_Total = AV7sdt_pregao_proposta_item.gxTpr_Total;
 				AV20Grid_licitacao_lote_id = AV7sdt_pregao_proposta_item.gxTpr_Licitacao_lote_id;
 				subGridcontrol1.loadCommand();
-				AV21GXV1 = (int)(AV21GXV1+1);
+				AV21GXV1 = AV21GXV1+1;
 			}
 		}
 

@@ -106,7 +106,7 @@ namespace GeneXus.Programs {
          args = new Object[] {};
          // The window class is loaded by its name and runs with this context and these handles.
          // cleanup runs only if this call returns normally.
-         ClassLoader.Execute("uwcarregar_arquivo","GeneXus.Programs.uwcarregar_arquivo", new Object[] {context ,(int)remoteHandle, jContext}, "execute", args);
+         ClassLoader.Execute("uwcarregar_arquivo","GeneXus.Programs.uwcarregar_arquivo", new Object[] {context ,remoteHandle, jContext}, "execute", args);
          cleanup();
       }
 

@@ -35,8 +35,8 @@ namespace GeneXus.Programs {
 
       void executePrivate( )
       {
-         args = new Object[] {(IGxCollection)AV8sdt_pregao_proposta,(short)AV9Modo};
-         ClassLoader.Execute("uwlancamento_proposta","GeneXus.Programs.uwlancamento_proposta", new Object[] {context ,(int)remoteHandle, jContext}, "execute", args);
+         args = new Object[] {AV8sdt_pregao_proposta,AV9Modo};
+         ClassLoader.Execute("uwlancamento_proposta","GeneXus.Programs.uwlancamento_proposta", new Object[] {context ,remoteHandle, jContext}, "execute", args);
          cleanup();
       }
 
