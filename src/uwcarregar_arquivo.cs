@@ -624,9 +624,9 @@ namespace GeneXus.Programs {
 			subGridcontrol1.addItemListener(this);
 			subGridcontrol1.getColumn(4).addActionListener(this);
 			subGridcontrol1.getColumn(4).addItemListener(this);
-			lblLabelcontrol5 = UIFactory.getLabel(GXPanel1, "PROPOSTA", 0, 2147483647, UIFactory.getColor(0, 100, 0), UIFactory.getFont("Verdana", 0, 22), false, 0, 622, 23, 159, 36);
-			lblLabelcontrol1 = UIFactory.getLabel(GXPanel1, "Diretório do Arquivo:", 0, 2147483647, UIFactory.getColor(8), UIFactory.getFont("Verdana", 0, 8), false, 0, 41, 141, 122, 14);
-			lblLabelcontrol2 = UIFactory.getLabel(GXPanel1, "Versão 1.8", 0, 2147483647, UIFactory.getColor(8), UIFactory.getFont("Verdana", 1, 8), false, 0, 718, 574, 70, 14);
+			lblLabelcontrol5 = UIFactory.getLabel(GXPanel1, "PROPOSTA", 0, int.MaxValue, UIFactory.getColor(0, 100, 0), UIFactory.getFont("Verdana", 0, 22), false, 0, 622, 23, 159, 36);
+			lblLabelcontrol1 = UIFactory.getLabel(GXPanel1, "Diretório do Arquivo:", 0, int.MaxValue, UIFactory.getColor(8), UIFactory.getFont("Verdana", 0, 8), false, 0, 41, 141, 122, 14);
+			lblLabelcontrol2 = UIFactory.getLabel(GXPanel1, "Versão 1.8", 0, int.MaxValue, UIFactory.getColor(8), UIFactory.getFont("Verdana", 1, 8), false, 0, 718, 574, 70, 14);
 			imgImagecontrol9 = UIFactory.getGXImage(GXPanel1, context.GetImagePath( "367ed277-8e4a-4224-81ab-3e79ebd899cc", "", context.GetTheme( )), 436, 199, 121, 41);
 			imgImagecontrol9.addMouseListener(this);
 			imgImagecontrol8 = UIFactory.getGXImage(GXPanel1, context.GetImagePath( "897f0079-6cbc-4cb7-bf26-b231c877b366", "", context.GetTheme( )), 269, 199, 161, 41);

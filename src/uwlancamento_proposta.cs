@@ -342,8 +342,8 @@ namespace GeneXus.Programs {
 			addSubfile(subGridcontrol1 = new GXSubfile(e2, f2, nativeSubFile2, cols2, 10, 18, GXPanel1, 20, 80, 761, 420, 17));
 			subGridcontrol1.addFocusListener(this);
 			subGridcontrol1.setSortOnClick(true);
-			lblLabelcontrol1 = UIFactory.getLabel(GXPanel1, "Licitação:", 0, 2147483647, UIFactory.getColor(8), UIFactory.getFont("Verdana", 0, 8), false, 0, 40, 40, 78, 14);
-			lblLabelcontrol2 = UIFactory.getLabel(GXPanel1, "Ano:", 0, 2147483647, UIFactory.getColor(8), UIFactory.getFont("Verdana", 0, 8), false, 0, 220, 40, 38, 14);
+			lblLabelcontrol1 = UIFactory.getLabel(GXPanel1, "Licitação:", 0, int.MaxValue, UIFactory.getColor(8), UIFactory.getFont("Verdana", 0, 8), false, 0, 40, 40, 78, 14);
+			lblLabelcontrol2 = UIFactory.getLabel(GXPanel1, "Ano:", 0, int.MaxValue, UIFactory.getColor(8), UIFactory.getFont("Verdana", 0, 8), false, 0, 220, 40, 38, 14);
 			bttGravar = UIFactory.getGXButton(GXPanel1, "Gravar", 560, 520, 100, 30);
 			bttGravar.addActionListener(this);
 			bttSair = UIFactory.getGXButton(GXPanel1, "Sair", 680, 520, 100, 30);
