@@ -607,8 +607,6 @@ namespace GeneXus.Programs {
 			((GXEdit)(edtavArquivo.getGXComponent())).setAlignment(0);
 			edtavArquivo.addFocusListener(this);
 			edtavArquivo.getGXComponent().setHelpId("HLP_WCarregar_Arquivo.htm");
-			WCarregar_Arquivo_load10 e9 = new WCarregar_Arquivo_load10(this);
-			WCarregar_Arquivo_flow10 f9 = new WCarregar_Arquivo_flow10(this);
 			bool nativeSubFile9 = false;
 			com.genexus.ui.GXColumnDefinition[] cols9 	= new com.genexus.ui.GXColumnDefinition[6];
 			cols9[0] = new GXColumnDefinition(new GUIObjectInt(new GXEdit(8, "ZZZZZZZ9", UIFactory.getFont("Tahoma", 0, 8), 10, 10, 63, 18, GXPanel1, false, 0, com.genexus.GXTypeConstants.NUMERIC, false, false), null, 0, 0, 62, 17, UIFactory.getColor(5), UIFactory.getColor(8), UIFactory.getFont("Tahoma", 0, 8), false, "((Sdtsdt_licitacao_sdt_licitacaoItem)AV17sdt_licitacao.Item(AV26GXV1)).gxTpr_Licitacao_id"), "licitacao_id", UIFactory.getColor(8), UIFactory.getColor(15), 62, UIFactory.getFont("Microsoft Sans Serif", 0, 8), false, false);
@@ -617,7 +615,7 @@ namespace GeneXus.Programs {
 			cols9[3] = new GXColumnDefinition(new GUIObjectString(new GXEdit(255, "", UIFactory.getFont("Tahoma", 0, 8), 10, 10, 426, 18, GXPanel1, false, 0, com.genexus.GXTypeConstants.VARCHAR, false, false), null, 0, 0, 425, 17, UIFactory.getColor(5), UIFactory.getColor(8), UIFactory.getFont("Tahoma", 0, 8), true, "((Sdtsdt_licitacao_sdt_licitacaoItem)AV17sdt_licitacao.Item(AV26GXV1)).gxTpr_Caminho"), "Caminho", UIFactory.getColor(8), UIFactory.getColor(15), 425, UIFactory.getFont("Microsoft Sans Serif", 0, 8), true, true);
 			cols9[4] = new GXColumnDefinition(new GUIObjectString(new SubfileImage(), null, 0, 0, 18, 17, UIFactory.getColor(5), UIFactory.getColor(8), UIFactory.getFont("Tahoma", 0, 8), false, "AV20selecionar"), "", UIFactory.getColor(8), UIFactory.getColor(15), 18, UIFactory.getFont("Microsoft Sans Serif", 0, 8), false, true);
 			cols9[5] = new GXColumnDefinition(new GUIObjectString(new SubfileImage(), null, 0, 0, 19, 17, UIFactory.getColor(5), UIFactory.getColor(8), UIFactory.getFont("Tahoma", 0, 8), false, "AV23excluirgrid"), "", UIFactory.getColor(8), UIFactory.getColor(15), 19, UIFactory.getFont("Microsoft Sans Serif", 0, 8), false, true);
-			addSubfile(subGridcontrol1 = new GXSubfile(e9, f9, nativeSubFile9, cols9, 6, 18, GXPanel1, 117, 368, 591, 121, 17));
+			addSubfile(subGridcontrol1 = new GXSubfile(new WCarregar_Arquivo_load10(this), new WCarregar_Arquivo_flow10(this), nativeSubFile9, cols9, 6, 18, GXPanel1, 117, 368, 591, 121, 17));
 			subGridcontrol1.addActionListener(this);
 			subGridcontrol1.addFocusListener(this);
 			subGridcontrol1.setSortOnClick(true);

@@ -325,8 +325,6 @@ namespace GeneXus.Programs {
 			edtavLicitacao_num.setEnabled(0);
 			edtavLicitacao_ano = new GUIObjectShort(new GXEdit(4, "ZZZ9", UIFactory.getFont("Verdana", 0, 8), 260, 37, 50, 21, GXPanel1, false, 0, com.genexus.GXTypeConstants.NUMERIC, false, false), GXPanel1, 260, 37, 50, 21, UIFactory.getColor(5), UIFactory.getColor(8), UIFactory.getFont("Verdana", 0, 8), true, "AV10Licitacao_ano");
 			edtavLicitacao_ano.setEnabled(0);
-			WLancamento_Proposta_load03 e2 = new WLancamento_Proposta_load03(this);
-			WLancamento_Proposta_flow03 f2 = new WLancamento_Proposta_flow03(this);
 			bool nativeSubFile2 = false;
 			com.genexus.ui.GXColumnDefinition[] cols2 	= new com.genexus.ui.GXColumnDefinition[10];
 			cols2[0] = new GXColumnDefinition(new GUIObjectInt(new GXEdit(8, "ZZZZZZZ9", UIFactory.getFont("Tahoma", 0, 8), 10, 10, 63, 18, GXPanel1, false, 0, com.genexus.GXTypeConstants.NUMERIC, false, false), null, 0, 0, 62, 17, UIFactory.getColor(5), UIFactory.getColor(8), UIFactory.getFont("Tahoma", 0, 8), false, "AV11Grid_produto_servico_id"), "produto_servico_id", UIFactory.getColor(8), UIFactory.getColor(15), 62, UIFactory.getFont("Microsoft Sans Serif", 0, 8), false, false);
@@ -339,7 +337,7 @@ namespace GeneXus.Programs {
 			cols2[7] = new GXColumnDefinition(new GUIObjectDecimal2(new GXEdit(12, "ZZZZZZZZ9.99", UIFactory.getFont("Tahoma", 0, 8), 10, 10, 71, 18, GXPanel1, false, 0, com.genexus.GXTypeConstants.NUMERIC, false, false), null, 0, 0, 70, 17, UIFactory.getColor(5), UIFactory.getColor(8), UIFactory.getFont("Tahoma", 0, 8), true, "AV18Grid_Valor"), "Valor", UIFactory.getColor(8), UIFactory.getColor(15), 70, UIFactory.getFont("Microsoft Sans Serif", 0, 8), true, true);
 			cols2[8] = new GXColumnDefinition(new GUIObjectDecimal2(new GXEdit(14, "ZZZZZZZZZZ9.99", UIFactory.getFont("Tahoma", 0, 8), 10, 10, 81, 18, GXPanel1, false, 0, com.genexus.GXTypeConstants.NUMERIC, false, false), null, 0, 0, 80, 17, UIFactory.getColor(5), UIFactory.getColor(8), UIFactory.getFont("Tahoma", 0, 8), true, "AV19Grid_Total"), "Total", UIFactory.getColor(8), UIFactory.getColor(15), 80, UIFactory.getFont("Microsoft Sans Serif", 0, 8), true, true);
 			cols2[9] = new GXColumnDefinition(new GUIObjectInt(new GXEdit(8, "ZZZZZZZ9", UIFactory.getFont("Tahoma", 0, 8), 10, 10, 63, 18, GXPanel1, false, 0, com.genexus.GXTypeConstants.NUMERIC, false, false), null, 0, 0, 62, 17, UIFactory.getColor(5), UIFactory.getColor(8), UIFactory.getFont("Tahoma", 0, 8), false, "AV20Grid_licitacao_lote_id"), "licitacao_lote_id", UIFactory.getColor(8), UIFactory.getColor(15), 62, UIFactory.getFont("Microsoft Sans Serif", 0, 8), false, false);
-			addSubfile(subGridcontrol1 = new GXSubfile(e2, f2, nativeSubFile2, cols2, 10, 18, GXPanel1, 20, 80, 761, 420, 17));
+			addSubfile(subGridcontrol1 = new GXSubfile(new WLancamento_Proposta_load03(this), new WLancamento_Proposta_flow03(this), nativeSubFile2, cols2, 10, 18, GXPanel1, 20, 80, 761, 420, 17));
 			subGridcontrol1.addFocusListener(this);
 			subGridcontrol1.setSortOnClick(true);
 			lblLabelcontrol1 = UIFactory.getLabel(GXPanel1, "Licitação:", 0, int.MaxValue, UIFactory.getColor(8), UIFactory.getFont("Verdana", 0, 8), false, 0, 40, 40, 78, 14);

@@ -21,7 +21,6 @@ namespace GeneXus.Programs {
    {
       private IGxDataStore dsDefault ;
 
-      object[] args ;
       /// <summary>
       /// The constructors that take no IGxContext create and own a new context, so IsMain is true
       /// and cleanup closes its connections. LoadDataStores must run before GetDataStore can find
@@ -103,10 +102,9 @@ namespace GeneXus.Programs {
 
       void executePrivate( )
       {
-         args = new Object[] {};
          // The window class is loaded by its name and runs with this context and these handles.
          // cleanup runs only if this call returns normally.
-         ClassLoader.Execute("uwcarregar_arquivo","GeneXus.Programs.uwcarregar_arquivo", new Object[] {context ,remoteHandle, jContext}, "execute", args);
+         ClassLoader.Execute("uwcarregar_arquivo","GeneXus.Programs.uwcarregar_arquivo", new Object[] {context ,remoteHandle, jContext}, "execute", new Object[] {});
          cleanup();
       }
 

@@ -14,7 +14,6 @@ namespace GeneXus.Programs {
    {
       private IGxDataStore dsDefault ;
 
-      object[] args ;
       public wlancamento_proposta( IGxContext context ,
                                    int hnd ,
                                    com.genexus.ModelContext jContext ) : base(hnd, jContext)
@@ -35,8 +34,7 @@ namespace GeneXus.Programs {
 
       void executePrivate( )
       {
-         args = new Object[] {AV8sdt_pregao_proposta,AV9Modo};
-         ClassLoader.Execute("uwlancamento_proposta","GeneXus.Programs.uwlancamento_proposta", new Object[] {context ,remoteHandle, jContext}, "execute", args);
+         ClassLoader.Execute("uwlancamento_proposta","GeneXus.Programs.uwlancamento_proposta", new Object[] {context ,remoteHandle, jContext}, "execute", new Object[] {AV8sdt_pregao_proposta,AV9Modo});
          cleanup();
       }
 
